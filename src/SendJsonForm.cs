@@ -33,31 +33,31 @@ namespace TokenDotNet
 
             // Both send buttons capture the same text but close with different results: Yes means
             // payment, OK means basket. Callers must check DialogResult to tell them apart.
-            Button okButton1 = new Button
+            Button paymentButton = new Button
             {
                 Text = "Ödeme Gönder",
                 Location = new Point(120, 300),
                 DialogResult = DialogResult.Yes,
                 Height = 40
             };
-            okButton1.Click += (s, e) =>
+            paymentButton.Click += (s, e) =>
             {
                 UserInput = inputTextBox.Text;
             };
-            Controls.Add(okButton1);
+            Controls.Add(paymentButton);
 
-            Button okButton2 = new Button
+            Button basketButton = new Button
             {
                 Text = "Sepet Gönder",
                 Location = new Point(200, 300),
                 DialogResult = DialogResult.OK,
                 Height = 40
             };
-            okButton2.Click += (s, e) =>
+            basketButton.Click += (s, e) =>
             {
                 UserInput = inputTextBox.Text;
             };
-            Controls.Add(okButton2);
+            Controls.Add(basketButton);
 
             Text = "Json Gönder";
             // Escape closes with Cancel.
